@@ -26,7 +26,7 @@ namespace IPInstaller_V2
         /// <summary>
         /// Dalroto requests go to DPort and replies are read on SPort. Hunt uses 4022 for both.
         /// </summary>
-        const Int32 DPort = 58797;
+        internal const Int32 DPort = 58797;
         const Int32 SPort = 58798;
         const Int32 HDPort = 4022;
         const Int32 HSPort = 4022;
@@ -179,7 +179,7 @@ namespace IPInstaller_V2
                     {
                         buffer[k - 50] = data[k];
                     }
-                    string str = Encoding.ASCII.GetString(buffer);
+                    string str = Encoding.ASCII.GetString(buffer).Trim('\0');
                     row[9] = str;
                     myDatatable.Rows.Add(row);
 
@@ -462,7 +462,6 @@ namespace IPInstaller_V2
             burnInTestingToolStripMenuItem.Visible = false;
             中文簡體ToolStripMenuItem.Visible = false;
 
-            DataGridView1.DataSource = myDatatable;
             myDatatable.Columns.Add(rm.GetString("model"));
             myDatatable.Columns.Add(rm.GetString("ip"));
             myDatatable.Columns.Add(rm.GetString("mac"));
@@ -473,6 +472,7 @@ namespace IPInstaller_V2
             myDatatable.Columns.Add(rm.GetString("dns2"));
             myDatatable.Columns.Add(rm.GetString("dns3"));
             myDatatable.Columns.Add(rm.GetString("port"));
+            DataGridView1.DataSource = myDatatable;
             ArrayList myDataGridViewDETAIL = new ArrayList();
             myDataGridViewDETAIL = Properties.Settings.Default.DataGridViewDisplayDETAIL;
             if (myDataGridViewDETAIL != null)
@@ -871,6 +871,8 @@ namespace IPInstaller_V2
                 autoApplyIP.SMacAddr = new byte[6] { Convert.ToByte(macAddrArray[0], 16), Convert.ToByte(macAddrArray[1], 16), Convert.ToByte(macAddrArray[2], 16), Convert.ToByte(macAddrArray[3], 16), Convert.ToByte(macAddrArray[4], 16), Convert.ToByte(macAddrArray[5], 16) };
                 autoApplyIP.UserName = "root";
                 autoApplyIP.PassWord = "";
+                autoApplyIP.UserName_pppoe = autoApplyIP.PassWord_pppoe = "";
+                autoApplyIP.DWDns1 = autoApplyIP.DWDns2 = autoApplyIP.DWDns3 = new byte[4] { 0, 0, 0, 0 };
                 autoApplyIP.FillAutoApplyIP();
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
                 proc.StartInfo.FileName = "cmd.exe";
