@@ -745,13 +745,14 @@ namespace IPInstaller_V2
 
         /// <summary>
         /// Draws a 1-based row number in the row header. This local index hides the field.
+        /// Under Mono the inherited row style has no font, so the grid's own font stands in.
         /// </summary>
         private void DataGridView1_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             using (SolidBrush b = new SolidBrush(DataGridView1.RowHeadersDefaultCellStyle.ForeColor))
             {
                 int index = e.RowIndex + 1;
-                e.Graphics.DrawString(index.ToString(CultureInfo.CurrentUICulture), e.InheritedRowStyle.Font, b, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 4);
+                e.Graphics.DrawString(index.ToString(CultureInfo.CurrentUICulture), e.InheritedRowStyle.Font ?? DataGridView1.Font, b, e.RowBounds.Location.X + 20, e.RowBounds.Location.Y + 4);
             }
         }
 
