@@ -28,7 +28,7 @@ namespace IPInstaller.Tests
                 foreach (string entry in new[] { "Brocastbutton", "searchToolStripMenuItem", "toolStripMenuItem1" })
                 {
                     app.Search(entry);
-                    Assert.Equal(Devices, app.Rows().Select(r => string.Join("|", r)));
+                    Assert.Equal(string.Join("\n", Devices), string.Join("\n", app.Rows().Select(r => string.Join("|", r))));
                     Assert.Equal("Complete: 5 device(s)", app.Do(() => app.Field<ToolStripItem>("StatusLabel").Text));
                 }
 
