@@ -472,6 +472,7 @@ namespace IPInstaller_V2
             myDatatable.Columns.Add(rm.GetString("dns2"));
             myDatatable.Columns.Add(rm.GetString("dns3"));
             myDatatable.Columns.Add(rm.GetString("port"));
+            // Bound after the columns are added: Mono's grid takes no columns added to a bound table.
             DataGridView1.DataSource = myDatatable;
             ArrayList myDataGridViewDETAIL = new ArrayList();
             myDataGridViewDETAIL = Properties.Settings.Default.DataGridViewDisplayDETAIL;

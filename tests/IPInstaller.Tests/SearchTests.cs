@@ -42,25 +42,25 @@ namespace IPInstaller.Tests
                 });
                 Assert.True(number.GetBrightness() < 0.3f, "no row number in the row header");
 
-                app.Select("-40");
-                app.RightClick();
-                app.Do(() =>
-                {
-                    Assert.True(app.Field<ToolStripItem>("singleSettingToolStripMenuItem").Enabled);
-                    Assert.True(app.Field<ToolStripItem>("openWebpageToolStripMenuItem").Enabled);
-                    Assert.False(app.Field<ToolStripItem>("batchDeviceSettingToolStripMenuItem").Enabled);
-                    app.Field<ContextMenuStrip>("contextMenuStrip1").Close();
-                });
-                app.Select("-40", "-91");
-                app.RightClick();
-                app.Do(() =>
-                {
-                    Assert.False(app.Field<ToolStripItem>("singleSettingToolStripMenuItem").Enabled);
-                    Assert.False(app.Field<ToolStripItem>("openWebpageToolStripMenuItem").Enabled);
-                    Assert.True(app.Field<ToolStripItem>("batchDeviceSettingToolStripMenuItem").Enabled);
-                    app.Field<ContextMenuStrip>("contextMenuStrip1").Close();
-                });
+                Menu(app, true, "-40");
+                Menu(app, false, "-40", "-91");
             }
+        }
+
+        /// <summary>
+        /// Selects the rows, right-clicks and checks the items that need one row or several.
+        /// </summary>
+        static void Menu(App app, bool one, params string[] rows)
+        {
+            app.Select(rows);
+            app.RightClick();
+            app.Do(() =>
+            {
+                Assert.Equal(one, app.Field<ToolStripItem>("singleSettingToolStripMenuItem").Enabled);
+                Assert.Equal(one, app.Field<ToolStripItem>("openWebpageToolStripMenuItem").Enabled);
+                Assert.Equal(!one, app.Field<ToolStripItem>("batchDeviceSettingToolStripMenuItem").Enabled);
+                app.Field<ContextMenuStrip>("contextMenuStrip1").Close();
+            });
         }
 
         /// <summary>
