@@ -89,7 +89,7 @@ namespace DeviceStandIn
                 int replyPort = port == 58797 ? 58798 : port;
                 ThreadPool.QueueUserWorkItem(_ =>
                 {
-                    Thread.Sleep(300);
+                    Thread.Sleep(500);
                     foreach (byte[] reply in replies)
                     {
                         using (UdpClient sender = new UdpClient())

@@ -107,7 +107,7 @@ namespace IPInstaller.Tests
                 var searched = app.Click("Brocastbutton");
                 IPEndPoint from = null;
                 byte[] request = device.Receive(ref from);
-                System.Threading.Thread.Sleep(300);
+                System.Threading.Thread.Sleep(500);
                 IPEndPoint host = new IPEndPoint(Dns.GetHostAddresses(Dns.GetHostName()).First(a => a.AddressFamily == AddressFamily.InterNetwork), 58798);
                 byte[] reply = new byte[416];
                 Array.Copy(request, 40, reply, 40, 36);
