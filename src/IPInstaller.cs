@@ -479,7 +479,7 @@ namespace IPInstaller_V2
             if (myDataGridViewDETAIL != null)
             {
                 // The saved order comes from FormClosing and assumes the same column count.
-                for (int i = 0; i < myDataGridViewDETAIL.Count - 1; i++)
+                for (int i = 0; i < myDataGridViewDETAIL.Count; i++)
                 {
                     DataGridView1.Columns[i].DisplayIndex = (int)myDataGridViewDETAIL[i];
                 }

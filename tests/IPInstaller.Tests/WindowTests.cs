@@ -1,4 +1,6 @@
+using System.Collections;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +36,26 @@ namespace IPInstaller.Tests
                 Check(app, "spanishToolStripMenuItem", "Difundir (O)", "Abrir página web", "Listo", "Modelo", "Puerto");
                 Check(app, "englishUSToolStripMenuItem", "Broadcast (O)", "Open web page", "Ready", "Model", "Port");
             }
+        }
+
+        /// <summary>
+        /// Closing the window saves each column's DisplayIndex by column position; the setting is
+        /// cleared first, so that only this closing can fill it.
+        /// </summary>
+        [Fact]
+        public void ClosingSavesTheColumnOrder()
+        {
+            PropertyInfo order = typeof(IPInstaller_V2.IPInstaller).Assembly.GetType("IPInstaller_V2.Properties.Settings").GetProperty("DataGridViewDisplayDETAIL");
+            object settings = order.DeclaringType.GetProperty("Default").GetValue(null);
+            App app = new App(false);
+            int[] shown = app.Do(() =>
+            {
+                app.Grid.Columns[9].DisplayIndex = 0;
+                order.SetValue(settings, null);
+                return app.Grid.Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex).ToArray();
+            });
+            app.Dispose();
+            Assert.Equal(shown, ((ArrayList)order.GetValue(settings)).Cast<int>());
         }
 
         static void Check(App app, string item, string broadcast, string openweb, string status, string model, string port)
