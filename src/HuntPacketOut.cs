@@ -144,8 +144,8 @@ namespace IPInstaller_V2
         public void FillSearchHuntPacketOut()
         {
             // Layout: sign 0-5, IP flag 6, eth1 7-10, IP 11-14, MAC 15-20, mask 21-24, gateway
-            // flag 25, gateway 28-31, camera-name flag 32, port flag 51, port text from 52, DNS
-            // flag 63, DNS1 64-67, DNS2 68-71, proto flag 72, proto 73.
+            // flag 25, gateway sign 26-27, gateway 28-31, camera-name flag 32, port flag 51, port
+            // text from 52, DNS flag 63, DNS1 64-67, DNS2 68-71, proto flag 72, proto 73.
             Hobuffer = new byte[74];
             byte[] hoPcEditSign_b = new byte[6]; //封包包頭指示碼  
             byte[] hoIPFlag_b = new byte[1];//IP設定旗標
@@ -193,7 +193,7 @@ namespace IPInstaller_V2
             System.Array.Copy(hoMac_b, 0, Hobuffer, 15, 6);
             System.Array.Copy(hoNetMask_b, 0, Hobuffer, 21, 4);
             System.Array.Copy(hoGWFlag_b, 0, Hobuffer, 25, 1);
-            System.Array.Copy(hoGWSign_b, 0, Hobuffer, 28, 2);
+            System.Array.Copy(hoGWSign_b, 0, Hobuffer, 26, 2);
             System.Array.Copy(hoGateWay_b, 0, Hobuffer, 28, 4);
             System.Array.Copy(hoCamNameFlag_b, 0, Hobuffer, 32, 1);
             System.Array.Copy(hoPort1Flag_b, 0, Hobuffer, 51, 1);

@@ -216,22 +216,31 @@ namespace IPInstaller_V2
                 HuntOutPacket.HoProto = new byte[1] { 0x02 };
                 HuntOutPacket.FillSearchHuntPacketOut();
 
-                UdpClient udpClient = new UdpClient();
-                IPEndPoint iep = new IPEndPoint(IPAddress.Broadcast, 4022);
-
-                // The request is sent before the receive socket is bound. A reply arriving before
-                // Bind is not read by this socket.
-                udpClient.Send(HuntOutPacket.Hobuffer, HuntOutPacket.Hobuffer.Length, iep);
-                udpClient.Close();
-                this.progressBar1.Value = Brocast_Hunt;
-                // The socket binds to the first resolved host address, so only replies arriving
+                // The receive socket is bound before the request is sent, so that an early reply
+                // is read. It binds to the first resolved host address, so only replies arriving
                 // for that address are read.
                 ipAddress = Dns.Resolve(Dns.GetHostName()).AddressList[0];
                 IPEndPoint my_ipend = new IPEndPoint(ipAddress, 4022);
                 IPEndPoint any_ipend = new IPEndPoint(IPAddress.Any, 4022);
 
                 Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                sock.Bind(my_ipend);
+                try
+                {
+                    sock.Bind(my_ipend);
+
+                    UdpClient udpClient = new UdpClient();
+                    IPEndPoint iep = new IPEndPoint(IPAddress.Broadcast, 4022);
+
+                    udpClient.Send(HuntOutPacket.Hobuffer, HuntOutPacket.Hobuffer.Length, iep);
+                    udpClient.Close();
+                }
+                catch (SocketException)
+                {
+                    // Another socket holds the port, or the request cannot be sent, so no Hunt
+                    // reply comes: the receive below fails, which closes the socket and shows the
+                    // replies so far.
+                }
+                this.progressBar1.Value = Brocast_Hunt;
 
                 EndPoint ep = (EndPoint)any_ipend;
                 // The end of replies is detected only by timeout. Each reply arriving within 1.1 s
@@ -290,20 +299,30 @@ namespace IPInstaller_V2
                 DalrotoOutPacket.SMacAddr = new byte[6] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
                 DalrotoOutPacket.FillSearchDalrotoPacket();
 
-                UdpClient udpClient = new UdpClient();
-                IPEndPoint iep = new IPEndPoint(IPAddress.Broadcast, DPort);
-
-                udpClient.Send(DalrotoOutPacket.Buffer, DalrotoOutPacket.Buffer.Length, iep);
-
-                udpClient.Close();
-
-                this.progressBar1.Value = ProcessDalroto;
+                // Bound before the request is sent, so that an early reply is read.
                 ipAddress = Dns.Resolve(Dns.GetHostName()).AddressList[0];
                 IPEndPoint my_ipend = new IPEndPoint(ipAddress, SPort);
                 IPEndPoint any_ipend = new IPEndPoint(IPAddress.Any, SPort);
 
                 Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                sock.Bind(my_ipend);
+                try
+                {
+                    sock.Bind(my_ipend);
+
+                    UdpClient udpClient = new UdpClient();
+                    IPEndPoint iep = new IPEndPoint(IPAddress.Broadcast, DPort);
+
+                    udpClient.Send(DalrotoOutPacket.Buffer, DalrotoOutPacket.Buffer.Length, iep);
+
+                    udpClient.Close();
+                }
+                catch (SocketException)
+                {
+                    sock.Close();
+                    throw;
+                }
+
+                this.progressBar1.Value = ProcessDalroto;
 
                 EndPoint ep = (EndPoint)any_ipend;
                 sock.ReceiveTimeout = (int)2100;
@@ -539,6 +558,7 @@ namespace IPInstaller_V2
                     // "HTTPS.Enabled=yes\nHTTPS.Port=8443\n" splits to enabled text at index 1 and
                     // the port at index 3.
                     string[] strsplit = readStreamReader.ReadToEnd().Split(new char[2] { '=', '\n' });
+                    readStreamReader.Close();
                     if ((strsplit[1] == "YES") || (strsplit[1] == "yes"))
                     {
                         if (strsplit[3] == "443")

@@ -7,8 +7,8 @@
 //  - Hunt on UDP 4022 (bound the same way): a "PCEdit" search is answered per Hunt device on 4022.
 //  - HTTP on each device's IP and port: param.cgi behind Basic authentication.
 // Replies go to the address the host name resolves to, which the program binds its receive
-// sockets to, after a short pause, since the program binds only after it has sent. It prints
-// each packet it takes and what it changed. Run it inside stubs/private-net only.
+// sockets to before it sends. It prints each packet it takes and what it changed. Run it inside
+// stubs/private-net only.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,7 +89,6 @@ namespace DeviceStandIn
                 int replyPort = port == 58797 ? 58798 : port;
                 ThreadPool.QueueUserWorkItem(_ =>
                 {
-                    Thread.Sleep(500);
                     foreach (byte[] reply in replies)
                     {
                         using (UdpClient sender = new UdpClient())

@@ -95,20 +95,24 @@ namespace IPInstaller.Tests
         }
 
         /// <summary>
-        /// The test answers the search itself: its reply twice, and one with another comm id.
+        /// The test answers the search itself: its reply twice, and one with another comm id. It
+        /// takes the Hunt request too; then it searches again while it holds the port that Hunt
+        /// replies come to.
         /// </summary>
         [Fact]
         public void SearchListsARepeatedReplyOnceAndNoneForAnotherId()
         {
+            IPAddress address = Dns.GetHostAddresses(Dns.GetHostName()).First(a => a.AddressFamily == AddressFamily.InterNetwork);
             using (App app = new App(false))
             using (UdpClient device = new UdpClient(new IPEndPoint(IPAddress.Broadcast, 58797)))
+            using (UdpClient hunt = new UdpClient(new IPEndPoint(IPAddress.Broadcast, 4022)))
+            using (Socket held = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
-                device.Client.ReceiveTimeout = 10000;
+                device.Client.ReceiveTimeout = hunt.Client.ReceiveTimeout = 10000;
                 var searched = app.Click("Brocastbutton");
                 IPEndPoint from = null;
                 byte[] request = device.Receive(ref from);
-                System.Threading.Thread.Sleep(500);
-                IPEndPoint host = new IPEndPoint(Dns.GetHostAddresses(Dns.GetHostName()).First(a => a.AddressFamily == AddressFamily.InterNetwork), 58798);
+                IPEndPoint host = new IPEndPoint(address, 58798);
                 byte[] reply = new byte[416];
                 Array.Copy(request, 40, reply, 40, 36);
                 new byte[] { 0x00, 0x0f, 0x7c, 1, 2, 0x40, 0, 0, 127, 0, 0, 31 }.CopyTo(reply, 84);
@@ -119,8 +123,19 @@ namespace IPInstaller.Tests
                 {
                     device.Send(packet, packet.Length, host);
                 }
+                Assert.Equal("00", Encoding.ASCII.GetString(hunt.Receive(ref from), 26, 2));
                 Assert.True(searched.WaitOne(30000));
                 Assert.Equal(new[] { "P4000|127.0.0.031|00-0f-7c-01-02-40" }, app.Rows().Select(r => string.Join("|", r.Take(3))));
+
+                // Mono's sockets share a port by default; this one keeps it.
+                held.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                held.Bind(new IPEndPoint(address, 4022));
+                searched = app.Click("Brocastbutton");
+                device.Receive(ref from);
+                device.Send(reply, reply.Length, host);
+                Assert.True(searched.WaitOne(30000));
+                Assert.Equal(new[] { "P4000|127.0.0.031|00-0f-7c-01-02-40" }, app.Rows().Select(r => string.Join("|", r.Take(3))));
+                Assert.Equal("Complete: 1 device(s)", app.Do(() => app.Field<ToolStripItem>("StatusLabel").Text));
             }
         }
     }
