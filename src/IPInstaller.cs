@@ -168,9 +168,7 @@ namespace IPInstaller_V2
                     row[4] = data[20].ToString() + "." + data[21].ToString() + "." + data[22].ToString() + "." + data[23].ToString();
                     row[5] = data[27].ToString() + "." + data[28].ToString() + "." + data[29].ToString() + "." + data[30].ToString();
                     row[6] = data[61].ToString() + "." + data[62].ToString() + "." + data[63].ToString() + "." + data[64].ToString();
-                    // Brocast_Hunt is used here only as offset 65, the first byte of the second
-                    // DNS field.
-                    row[7] = data[Brocast_Hunt].ToString() + "." + data[66].ToString() + "." + data[67].ToString() + "." + data[68].ToString();
+                    row[7] = data[65].ToString() + "." + data[66].ToString() + "." + data[67].ToString() + "." + data[68].ToString();
                     byte[] buffer = new byte[5];
 
                     // In Hunt replies the port arrives as four ASCII characters at offsets 50–53,
@@ -220,8 +218,8 @@ namespace IPInstaller_V2
                 // is read. It binds to the first resolved host address, so only replies arriving
                 // for that address are read.
                 ipAddress = Dns.Resolve(Dns.GetHostName()).AddressList[0];
-                IPEndPoint my_ipend = new IPEndPoint(ipAddress, 4022);
-                IPEndPoint any_ipend = new IPEndPoint(IPAddress.Any, 4022);
+                IPEndPoint my_ipend = new IPEndPoint(ipAddress, HSPort);
+                IPEndPoint any_ipend = new IPEndPoint(IPAddress.Any, HSPort);
 
                 Socket sock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
                 try
@@ -229,7 +227,7 @@ namespace IPInstaller_V2
                     sock.Bind(my_ipend);
 
                     UdpClient udpClient = new UdpClient();
-                    IPEndPoint iep = new IPEndPoint(IPAddress.Broadcast, 4022);
+                    IPEndPoint iep = new IPEndPoint(IPAddress.Broadcast, HDPort);
 
                     udpClient.Send(HuntOutPacket.Hobuffer, HuntOutPacket.Hobuffer.Length, iep);
                     udpClient.Close();
@@ -1006,7 +1004,7 @@ namespace IPInstaller_V2
             // Blocks the UI thread for 3 s before the test window opens.
             Thread.Sleep(3000);
             h264test formTest = new h264test();
-            formTest.setValue("192.168.0.200");
+            formTest.setValue(defaultIP);
             formTest.Show();
         }
 
