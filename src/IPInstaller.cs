@@ -80,8 +80,7 @@ namespace IPInstaller_V2
         //Get the IP address for local Host
         public string GetLocalIP()
         {
-            string myhost = "";
-            myhost = Dns.GetHostName();
+            string myhost = Dns.GetHostName();
             IPHostEntry myipEntry = Dns.GetHostEntry(myhost);
             IPAddress[] myIPaddress = myipEntry.AddressList;
             return myIPaddress[myIPaddress.Length - 1].ToString();
@@ -121,8 +120,7 @@ namespace IPInstaller_V2
                     // Lowercase hyphenated hex, for example "00-1a-2b-3c-4d-5e". Split gives six
                     // parts; parts 1 and 5 go to identifyModel.
                     row[2] = BitConverter.ToString(data, 84, 6).ToLower();
-                    string[] OEMCode = new string[6];
-                    OEMCode = row[2].ToString().Split('-');
+                    string[] OEMCode = row[2].ToString().Split('-');
                     // "0" means the MAC does not identify a model, so the name the device sends at
                     // offset 287 is shown instead.
                     if (identifyModel(OEMCode[1], OEMCode[5]) == "0")
@@ -154,8 +152,7 @@ namespace IPInstaller_V2
                     // 3) and DNS3 (column 8) stay empty.
                     row[1] = data[10].ToString() + "." + data[11].ToString() + "." + data[12].ToString() + "." + data[13].ToString("000");
                     row[2] = BitConverter.ToString(data, 14, 6).ToLower();
-                    string[] OEMCode = new string[6];
-                    OEMCode = row[2].ToString().Split('-');
+                    string[] OEMCode = row[2].ToString().Split('-');
                     if (identifyModel(OEMCode[1], OEMCode[5]) == "0")
                     {
                         row[0] = Encoding.Default.GetString(data, 287, 16).Trim('\0');
@@ -240,10 +237,10 @@ namespace IPInstaller_V2
                 }
                 this.progressBar1.Value = Brocast_Hunt;
 
-                EndPoint ep = (EndPoint)any_ipend;
+                EndPoint ep = any_ipend;
                 // The end of replies is detected only by timeout. Each reply arriving within 1.1 s
                 // of the last keeps the loop going.
-                sock.ReceiveTimeout = (int)1100;
+                sock.ReceiveTimeout = 1100;
                 sock.DontFragment = true;
                 sock.EnableBroadcast = true;
                 sock.SendBufferSize = defaultSendBufferSize;
@@ -322,8 +319,8 @@ namespace IPInstaller_V2
 
                 this.progressBar1.Value = ProcessDalroto;
 
-                EndPoint ep = (EndPoint)any_ipend;
-                sock.ReceiveTimeout = (int)2100;
+                EndPoint ep = any_ipend;
+                sock.ReceiveTimeout = 2100;
                 sock.DontFragment = true;
                 sock.EnableBroadcast = true;
                 sock.SendBufferSize = defaultSendBufferSize;
@@ -491,8 +488,7 @@ namespace IPInstaller_V2
             myDatatable.Columns.Add(rm.GetString("port"));
             // Bound after the columns are added: Mono's grid takes no columns added to a bound table.
             DataGridView1.DataSource = myDatatable;
-            ArrayList myDataGridViewDETAIL = new ArrayList();
-            myDataGridViewDETAIL = Properties.Settings.Default.DataGridViewDisplayDETAIL;
+            ArrayList myDataGridViewDETAIL = Properties.Settings.Default.DataGridViewDisplayDETAIL;
             if (myDataGridViewDETAIL != null)
             {
                 // The saved order comes from FormClosing and assumes the same column count.
@@ -533,8 +529,7 @@ namespace IPInstaller_V2
             try
             {
                 string macaddr = DataGridView1.CurrentRow.Cells[2].Value.ToString();
-                string[] OEMCode = new string[6];
-                OEMCode = macaddr.Split('-');
+                string[] OEMCode = macaddr.Split('-');
                 if (identifyModel(OEMCode[1], OEMCode[5]) == "0")
                 {
                     Uri uri;
@@ -603,26 +598,24 @@ namespace IPInstaller_V2
         }
         string CheckZeroIP()
         {
-            string macAddr = DataGridView1.CurrentRow.Cells[1].Value.ToString();
-            string[] IPArray;
-            string ip;
-            IPArray = macAddr.Split('.');
-            ip = IPArray[3];
+            string ipAddr = DataGridView1.CurrentRow.Cells[1].Value.ToString();
+            string[] IPArray = ipAddr.Split('.');
+            string lastOctet = IPArray[3];
             string IP;
-            if (ip[0] == '0')
+            if (lastOctet[0] == '0')
             {
-                if (ip[1] != '0')
+                if (lastOctet[1] != '0')
                 {
-                    IP = IPArray[0] + "." + IPArray[1] + "." + IPArray[2] + "." + ip[1] + ip[2];
+                    IP = IPArray[0] + "." + IPArray[1] + "." + IPArray[2] + "." + lastOctet[1] + lastOctet[2];
                 }
                 else
                 {
-                    IP = IPArray[0] + "." + IPArray[1] + "." + IPArray[2] + "." + ip[2];
+                    IP = IPArray[0] + "." + IPArray[1] + "." + IPArray[2] + "." + lastOctet[2];
                 }
             }
             else
             {
-                IP = DataGridView1.CurrentRow.Cells[1].Value.ToString();
+                IP = ipAddr;
             }
 
             return IP;
@@ -713,8 +706,7 @@ namespace IPInstaller_V2
                     for (int i = 0; i < count; i++)
                     {
                         string macAddr = DataGridView1.Rows[DataGridView1.SelectedRows[i].Index].Cells[2].Value.ToString();
-                        string[] macAddrArray;
-                        macAddrArray = macAddr.Split('-');
+                        string[] macAddrArray = macAddr.Split('-');
                         if (macAddrArray[1] == "11" || macAddrArray[1] == "30")
                         {
                             MACAddr.Add(DataGridView1.Rows[DataGridView1.SelectedRows[i].Index].Cells[2].Value.ToString());
@@ -883,8 +875,7 @@ namespace IPInstaller_V2
 
             for (int i = 0; i < MACAddr.Count; i++)
             {
-                string[] macAddrArray;
-                macAddrArray = MACAddr[i].Split('-');
+                string[] macAddrArray = MACAddr[i].Split('-');
 
                 // Hex parts, so "1a" becomes 0x1A. A malformed MAC throws FormatException out of
                 // this handler.
