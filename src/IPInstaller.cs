@@ -244,10 +244,10 @@ namespace IPInstaller_V2
                 sock.DontFragment = true;
                 sock.EnableBroadcast = true;
                 sock.SendBufferSize = defaultSendBufferSize;
-                bool TimeOut = true;
+                bool Listening = true;
 
 
-                while (TimeOut)
+                while (Listening)
                 {
                     Application.DoEvents();
                     byte[] recevebuffer = new byte[Packsize];
@@ -266,7 +266,7 @@ namespace IPInstaller_V2
                         this.StatusLabel.Text = rm.GetString("Status_3") + " " + myDatatable.Rows.Count.ToString() + " " + rm.GetString("Status_4");
 
 
-                        TimeOut = false;
+                        Listening = false;
                         Brocastbutton.Enabled = true;
                     }
                 }
@@ -324,13 +324,13 @@ namespace IPInstaller_V2
                 sock.DontFragment = true;
                 sock.EnableBroadcast = true;
                 sock.SendBufferSize = defaultSendBufferSize;
-                bool TimeOut = true;
+                bool Listening = true;
                 // With index 0 the loop below does not run, so the initial true stores the first
                 // reply. Otherwise the loop ends with false only when a stored entry matches both
                 // keys.
                 bool MacFlag = true;
                 Stopwatch sw = new Stopwatch();
-                while (TimeOut)
+                while (Listening)
                 {
                     Application.DoEvents();
                     sw.Reset();
@@ -385,7 +385,7 @@ namespace IPInstaller_V2
                     catch (Exception)
                     {
                         sock.Close();
-                        TimeOut = false;
+                        Listening = false;
                     }
                 }
             }
