@@ -395,7 +395,7 @@ namespace IPInstaller_V2
             }
 
         }
-        //Brocast Button ProcessingET.
+        //Brocast Button Processing.
         public void Brocastbutton_Click_1(object sender, EventArgs e)
         {
             this.myDatatable.Clear();
